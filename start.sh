@@ -3,7 +3,7 @@
 cd "$(dirname "$0")"
 service mariadb start >/dev/null
 mariadb < db/schema.sql || exit 1
-nginx -p "$PWD" -c nginx.conf -s stop 2>/dev/null
+nginx -p "$PWD" -c nginx.conf -s stop &>/dev/null
 pkill -f fastcgi-mono-server4
 sleep 1
 nohup fastcgi-mono-server4 /applications=/:src /socket=tcp:127.0.0.1:9000 >/tmp/backend-fastcgi.log 2>&1 &

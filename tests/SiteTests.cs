@@ -11,7 +11,7 @@ public class SiteTests
     string strPage = "";
 
     // A GET without fields; with fields, a postback of the last page's hidden fields and these name, value pairs.
-    async Task<string?> Send(string strUrl, params string[] strFields)
+    async Task<string> Send(string strUrl, params string[] strFields)
     {
         Dictionary<string, string> objForm = Regex.Matches(strPage, "name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\"")
             .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
@@ -25,7 +25,7 @@ public class SiteTests
     }
 
     // Sample users' passwords are their names; returns where the content page redirects, or null when it shows.
-    async Task<string?> Login(string strUser = "admin")
+    async Task<string> Login(string strUser = "admin")
     {
         await Send("Admin/Login.aspx");
         await Send("Admin/Login.aspx", "txtUserName", strUser, "txtPassword", strUser, "btnLogin", "Login");
@@ -77,7 +77,7 @@ public class SiteTests
         foreach (string strButton in new[] { "Add", "Edit", "Delete", "Save", "Cancel" })
         {
             strPage = strContent;
-            string? strLocation = await Send(ContentPage, "ctl00$tbToolBar$btn" + strButton, strButton);
+            string strLocation = await Send(ContentPage, "ctl00$tbToolBar$btn" + strButton, strButton);
             Assert.Equal(strButton == "Add" ? "/Admin/AddContentMaster.aspx?CMID=0" : strButton == "Cancel" ? "/Admin/Default.aspx" : null, strLocation);
             Assert.Equal(strLocation == null ? 10 : 0, Regex.Matches(strPage, ">Content \\d+<").Count);
         }
