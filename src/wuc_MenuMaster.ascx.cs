@@ -13,20 +13,13 @@ public partial class wuc_MenuMaster : System.Web.UI.UserControl
     protected override void OnInit(EventArgs e)
     {
         base.OnInit(e);
-        // The access check runs only on the first request; postbacks skip it.
-        if (!Page.IsPostBack)
+        if (Session["Role"] != null && Session["Role"].ToString() == "Orgad")
         {
-            if (!IsPostBack)
+            // Only the "Orgad" role is checked against folder access, using the user id
+            // and the main, sub and item values kept in session.
+            if (objACF.CheckFolderAccess(Util.String2Int(Session["UserId"]), Util.String2Int(Session["main"]), Util.String2Int(Session["sub"]), Util.String2Int(Session["item"])) == false)
             {
-                if (Session["Role"] != null && Session["Role"].ToString() == "Orgad")
-                {
-                    // Only the "Orgad" role is checked against folder access, using the user id
-                    // and the main, sub and item values kept in session.
-                    if (objACF.CheckFolderAccess(Util.String2Int(Session["UserId"]), Util.String2Int(Session["main"]), Util.String2Int(Session["sub"]), Util.String2Int(Session["item"])) == false)
-                    {
-                        Response.Redirect("~/Admin/ErrorPage.aspx");
-                    }
-                }
+                Response.Redirect("~/Admin/ErrorPage.aspx");
             }
         }
 

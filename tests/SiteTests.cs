@@ -88,7 +88,11 @@ public class SiteTests
     {
         Assert.Null(await Login("orgad"));
         Assert.Contains("lblLoggedInUser\">orgad<", strPage);
+        string strContent = strPage;
         Assert.Equal("/Admin/ErrorPage.aspx", await Login("noaccess"));
+        // A delete posted from the page loaded before switching to the user without access.
+        strPage = strContent;
+        Assert.Equal("/Admin/ErrorPage.aspx", await Send(ContentPage, Grid + "$ctl11$imgbtn1.x", "1", Grid + "$ctl11$imgbtn1.y", "1"));
     }
 
     [Fact]
