@@ -75,20 +75,16 @@ public partial class Admin_AdminContentMaster : System.Web.UI.Page, IButtonEvent
     public void FillGrid()
     {
 
-        DataTable dt = new DataTable();
-        dt = objACF.GetAdmincontent();
-        grdContent.DataSource = dt;
+        grdContent.DataSource = objACF.GetAdmincontent();
         grdContent.DataBind();
 
     }
 
     public bool AddButtonClicked()
     {
-        bool isValid = false;
         // Redirect ends the response, so the lines after it do not run for this request.
         Response.Redirect("AddContentMaster.aspx?CMID=0");
-        isValid = true;
-        return isValid;
+        return true;
 
     }
 
