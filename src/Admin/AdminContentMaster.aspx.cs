@@ -22,9 +22,7 @@ public partial class Admin_AdminContentMaster : System.Web.UI.Page, IButtonEvent
     {
         if (!IsPostBack)
         {
-            // The heading label is looked up twice by the same id, first on the master and then
-            // inside the control found.
-            Label lbl = Master.FindControl("lblPageHEading").FindControl("lblPageHEading") as Label;
+            Label lbl = Master.FindControl("lblPageHEading") as Label;
             lbl.Text = "Content Master";
             FillGrid();
      
